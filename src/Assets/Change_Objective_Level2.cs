@@ -1,0 +1,21 @@
+using UnityEngine;
+
+public class Change_Objective_Level2 : MonoBehaviour {
+	public Gameplay_Script_Handler gsh;
+	// Use this for initialization
+	void Start () {
+		
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		
+	}
+	void OnTriggerEnter (Collider col) {
+		if (col.transform.tag == "Player" && gsh.selectedLevel_Prefs == 3) {
+			gsh.objL.changeObjective ();
+			gsh.objL.currentObjective_Number += 1;
+			gsh.objL.objectivePopUp ();
+		}
+	}
+}
