@@ -988,7 +988,7 @@ public class Gameplay_Script_Handler : MonoBehaviour
 
     void loadNextLevel(int levelNumber)
     {
-        totalLevels[levelNumber].SetActive(true);
+        totalLevels[levelNumber - 1].SetActive(true);
     }
 	void showAds()
 	{
