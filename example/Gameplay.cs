@@ -126,7 +126,7 @@ public static partial class Scenes
 		objL.woLA = arrow;
 
 		// the 36 levels' content, their start points, the cave markers and the sun
-		gsh.totalLevels = Enumerable.Range(1, 36).Select(i => Make("Level " + i, null, false)).ToArray();
+		gsh.totalLevels = new[] { Make("Survival_Arena", null, false) }.Concat(Enumerable.Range(1, 36).Select(i => Make("Level " + i, null, false))).ToArray();
 		lmhs.levelStarting_position = Enumerable.Range(1, 34).Select(i => Make("Start_Point_" + i).At(100f, 0f, 10f * i).transform).ToArray();
 		lmhs.wolfLevels = new[] { 9, 17, 25, 30, 31, 35 };
 		lmhs.wolf = wolf;
@@ -156,6 +156,9 @@ public static partial class Scenes
 			return marker.gameObject;
 		}).ToArray();
 
+		if (!campaign)
+			SurvivalSpawner();
+
 		// the wolf levels' objectives, one place each that the wolf's arrow points at
 		Transform[] WolfObjectives(int level) => Enumerable.Range(0, 3).Select(i => Make("Wolf_Objective_" + level + "_" + i).At(-50f, 0f, level + 10f * i).transform).ToArray();
 		objL.level9_Objectives = WolfObjectives(9);
@@ -167,6 +170,28 @@ public static partial class Scenes
 		objL.level9_Objectives[2] = gsh.levelCompleteTrigger[8].transform;
 
 		Fill();
+	}
+
+	// The survival mode's endless waves: the wave bar, the siren, four kinds of zombie and their spawn points.
+	static void SurvivalSpawner()
+	{
+		var spawner = Make("Zombie_Spawner").AddComponent<Spawn_Zombies_Endless>();
+		spawner.npc_Reg = spawner.gameObject.AddComponent<NPCRegistry>();
+		spawner.zombies = new[] { "Walker", "Runner", "Brute", "Crawler" }.Select(kind =>
+		{
+			GameObject zombie = Engine.Prefab(Make(kind + "_Zombie", null, true, "Flesh"));
+			zombie.AddComponent<AI>();
+			zombie.AddComponent<SphereCollider>();
+			return zombie;
+		}).ToArray();
+		spawner.spawningAreas = Enumerable.Range(1, 4).Select(i => Make("Zombie_Spawn_" + i).At(40f * i, 0f, -40f)).ToArray();
+		var bar = Add<Slider>("Wave_Bar", null, false);
+		bar.maxValue = 100f;
+		bar.value = 100f;
+		Make("Wave_Bar_Background", bar.transform);
+		Add<Image>("Wave_Bar_Fill", Make("Wave_Bar_Fill_Area", bar.transform).transform).color = Color.green;
+		spawner.slider_spawner = bar.gameObject;
+		spawner.sirenSound = Add<AudioSource>("Siren").gameObject;
 	}
 
 	// A parent of zombies (the kit's AI), inactive until its level sends them.

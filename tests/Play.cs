@@ -7,13 +7,23 @@ using Xunit;
 // Runs the example's commands on its scenes and gives what it printed, as a player would see it.
 static class Play
 {
+	static StringWriter screen;
+
+	// A new run: nothing saved, no scene.
 	public static string Run(params string[] commands)
 	{
-		var screen = new StringWriter();
+		screen = new StringWriter();
 		Host.Start(screen);
+		return Then(commands);
+	}
+
+	// More commands in the same run; gives what they printed.
+	public static string Then(params string[] commands)
+	{
+		int before = screen.GetStringBuilder().Length;
 		foreach (string command in commands)
 			Host.Run(command);
-		return screen.ToString();
+		return screen.ToString().Substring(before);
 	}
 
 	public static T Get<T>(string name) => Host.Find(name).GetComponent<T>();

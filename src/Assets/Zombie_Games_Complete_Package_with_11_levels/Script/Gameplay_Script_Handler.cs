@@ -940,7 +940,7 @@ public class Gameplay_Script_Handler : MonoBehaviour
 				rate_us_dialoug.SetActive (true);
 			}
 
-		if(selectedLevel_Prefs == 10 && PlayerPrefs.GetInt("survialMode") != 1)
+		else if(selectedLevel_Prefs == 10 && PlayerPrefs.GetInt("survialMode") != 1)
 		{
 				PlayerPrefs.SetInt ("survialMode", 1);
 				survivalMode_dialoug.SetActive (true);
@@ -968,7 +968,7 @@ public class Gameplay_Script_Handler : MonoBehaviour
 
 		GameObject.Find ("Button Sound").GetComponent<AudioSource> ().Play ();
 
-		if (selectedLevel_Prefs < totalLevels.Length) {
+		if (selectedLevel_Prefs < totalLevels.Length - 1) {
 			print("in here");
 			PlayerPrefs.SetInt ("Selected_level", PlayerPrefs.GetInt ("Selected_level", 1) + 1);
 					selectedLevel_Prefs = PlayerPrefs.GetInt ("Selected_level", 1);
@@ -988,7 +988,7 @@ public class Gameplay_Script_Handler : MonoBehaviour
 
     void loadNextLevel(int levelNumber)
     {
-        totalLevels[levelNumber - 1].SetActive(true);
+        totalLevels[levelNumber].SetActive(true);
     }
 	void showAds()
 	{
