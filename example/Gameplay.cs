@@ -25,7 +25,7 @@ public static partial class Scenes
 		ammo.weapons = guns.Select(g => Add<WeaponBehavior>(g, weapons.transform)).ToArray();
 		foreach (WeaponBehavior gun in ammo.weapons)
 			gun.ammo = gun.bulletsLeft = 30;
-		ammo.weaponAmmo = new[] { "SMG", "Sniper", "Revolver", "Shotgun", "M1911", "M4" }.Select(g => Engine.Prefab(Make(g + "_Ammo"))).ToArray();
+		ammo.weaponAmmo = new[] { "SMG", "Sniper", "Revolver", "Shotgun", "M1911", "M4" }.Select(g => Prefab(Make(g + "_Ammo"))).ToArray();
 		ammo.primaryAmmo_spawn = Make("Primary_Ammo_Spawn").At(-20f, 0f, 40f);
 		ammo.secondaryAmmo_spawn = Make("Secondary_Ammo_Spawn").At(-22f, 0f, 40f);
 		ammo.ammoSpawnArray = Enumerable.Range(1, 3).Select(i => Make("Ammo_Spawn_" + i).At(-30f * i, 0f, 60f).transform).ToArray();
@@ -56,6 +56,7 @@ public static partial class Scenes
 		var rms = Make("Resource_Manager").AddComponent<Resource_Management_System>();
 		gsh.campaign_system = campaign;
 		gsh.katanaEnabled = katana;
+		gsh.objL = objL;
 
 		// sounds found by name, and the sound manager's sources
 		foreach (string sound in new[] { "Button Sound", "Level Fail Sound", "Level Complete Sound" })
@@ -107,8 +108,8 @@ public static partial class Scenes
 		gsh.change_weapon = Add<Animator>("Change_Weapon").gameObject;
 		gsh.change_weapon.GetComponent<Animator>().enabled = false;
 		Make("Canvas_Objective").transform.parent = null;
-		Make("Objective_Marker", GameObject.Find("Canvas_Objective").transform);
-		Make("Cave_Marker", GameObject.Find("Canvas_Objective").transform);
+		Make("Objective_Arrow", GameObject.Find("Canvas_Objective").transform);
+		Make("Cave_Arrow", GameObject.Find("Canvas_Objective").transform);
 
 		rms.treeObjective = Make("Tree_Objective", null, false);
 		Add<Text>("Tree_Objective_Text", rms.treeObjective.transform);
@@ -131,20 +132,27 @@ public static partial class Scenes
 		lmhs.wolfLevels = new[] { 9, 17, 25, 30, 31, 35 };
 		lmhs.wolf = wolf;
 		lmhs.wayPointGroup = Enumerable.Range(1, 3).Select(i => Make("Buffalo_Waypoints_" + i).At(60f, 0f, 30f * i).AddComponent<WaypointGroup>()).ToArray();
-		lmhs.buffalo = Engine.Prefab(Make("Buffalo"));
+		lmhs.buffalo = Prefab(Make("Buffalo"));
 		lmhs.buffalo.AddComponent<AI>();
 		lmhs.zombiesParent_level = Enumerable.Range(0, 10).Select(i => Zombies("Zombies_" + i, 3)).ToArray();
 		lts.directionalLight = Add<Light>("Directional_Light").gameObject;
 		lts.directionalLight.transform.eulerAngles = new Vector3(10f, 0f, 0f);
 		lts.directionalLight.GetComponent<Light>().intensity = 0.5f;
+		lts.directionalLight_Rotation_TimingLevel = lts.multiplyingFactor = 1f;
+		lts.dividingFactor = 0.7f;
+		lts.factor_ForIntensity = 0.00015f;
+		lts.factor_ForNight = 0.0005f;
+		lts.angleLimiter = 90f;
+		lts.dayLight_Delay = 5f;
 		lcSh.cutScene_Start_Level = new[] { 1 };
 		lcSh.cutScene_Object = Add<Animator>("Cut_Scene_Plane", null, false).gameObject;
 		lcSh.cutScene_StartingPosition = new[] { Make("Cut_Scene_Start").At(300f, 50f, 0f).transform };
 		lcSh.cutScene_StartingPosition_Camera = new[] { Make("Cut_Scene_Camera_Start").At(310f, 55f, 0f).transform };
 
 		GameObject levelCompleteStuff = Make("Level_Complete_Stuff", null, false), otherCamera = Make("Sunset_Camera", null, false);
+		shared["otherCamera"] = otherCamera;
 		GameObject wolfAtFire = Make("Wolf_At_Fire", null, false), fire = Make("Cave_Fire", null, false), fade = Add<Animator>("Fade_Effect", null, false).gameObject;
-		gsh.levelCompleteTrigger = Enumerable.Range(0, 32).Select(i =>
+		gsh.levelCompleteTrigger = Enumerable.Range(0, 36).Select(i =>
 		{
 			var marker = Marker<LevelComplete_Mechs>("Cave_Marker_" + i, cave);
 			marker.levelCompleteStuff = levelCompleteStuff;
@@ -169,6 +177,7 @@ public static partial class Scenes
 		objL.level35_Objectives = WolfObjectives(35);
 		objL.level9_Objectives[2] = gsh.levelCompleteTrigger[8].transform;
 
+		Levels(gsh, lmhs, rms);
 		Fill();
 	}
 
@@ -179,7 +188,7 @@ public static partial class Scenes
 		spawner.npc_Reg = spawner.gameObject.AddComponent<NPCRegistry>();
 		spawner.zombies = new[] { "Walker", "Runner", "Brute", "Crawler" }.Select(kind =>
 		{
-			GameObject zombie = Engine.Prefab(Make(kind + "_Zombie", null, true, "Flesh"));
+			GameObject zombie = Prefab(Make(kind + "_Zombie", null, true, "Flesh"));
 			zombie.AddComponent<AI>();
 			zombie.AddComponent<SphereCollider>();
 			return zombie;

@@ -100,7 +100,7 @@ public static class Host
 		GameObject mover = Find(words[0]), target = Find(words[1]);
 		if (mover == null || target == null)
 			return;
-		Transform body = mover.transform.root;
+		Transform body = mover.transform.root.tag == mover.tag ? mover.transform.root : mover.transform;
 		body.position = body.position + (target.transform.position - mover.transform.position);
 	}
 }

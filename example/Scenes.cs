@@ -20,6 +20,14 @@ public static partial class Scenes
 
 	// The objects that several scripts share under their own field names.
 	static readonly Dictionary<string, GameObject> shared = new Dictionary<string, GameObject>();
+	static readonly List<GameObject> prefabs = new List<GameObject>();
+
+	// An asset that Instantiate copies: wired like the scene, then taken out of it.
+	static GameObject Prefab(GameObject o)
+	{
+		prefabs.Add(o);
+		return o;
+	}
 
 	static GameObject Make(string name, Transform parent = null, bool active = true, string tag = "Untagged")
 	{
@@ -48,13 +56,14 @@ public static partial class Scenes
 
 	// What the inspector holds: each reference that the builder left empty gets the object that several
 	// scripts share under that name, the scene's one script of that type, or an object of its own.
+	// canvasObject stays empty: the scripts find it themselves.
 	static void Fill()
 	{
 		foreach (MonoBehaviour script in Engine.SceneObjects.ToArray().SelectMany(o => o.GetComponents<MonoBehaviour>()))
 			for (Type t = script.GetType(); t != typeof(MonoBehaviour); t = t.BaseType)
 				foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
 				{
-					if ((!f.IsPublic && f.GetCustomAttribute<SerializeField>() == null) || f.GetValue(script) != null)
+					if ((!f.IsPublic && f.GetCustomAttribute<SerializeField>() == null) || f.GetValue(script) != null || f.Name == "canvasObject")
 						continue;
 					if (f.FieldType == typeof(GameObject))
 						f.SetValue(script, shared.TryGetValue(f.Name, out GameObject o) ? o : Make(f.Name, null, false));
@@ -66,6 +75,8 @@ public static partial class Scenes
 						f.SetValue(script, Engine.SceneObjects.Select(s => typeof(GameObject).GetMethod("GetComponent").MakeGenericMethod(f.FieldType).Invoke(s, null)).FirstOrDefault(c => c != null));
 				}
 		shared.Clear();
+		prefabs.ForEach(p => Engine.Prefab(p));
+		prefabs.Clear();
 	}
 
 	static void Intro()
