@@ -86,6 +86,7 @@ public static partial class Scenes
 		var detected = Make("Zombie_Patrol_Area", Content(gsh, 31)).At(-80f, 0f, -80f).AddComponent<PlayerCollided_DetectedZombie>();
 		detected.gameObject.AddComponent<BoxCollider>().size = new Vector3(10f, 4f, 10f);
 		detected.zombie = Zombies("Patrol_Zombie", 1).transform.GetChild(0).gameObject;
+		detected.zombie.transform.parent.parent = Content(gsh, 31);
 		detected.zombie.transform.parent.gameObject.SetActive(true);
 
 		WolfHunt(gsh, lmhs);

@@ -181,7 +181,7 @@ public class GameplayDialogTests
 		Assert.False(Play.Get<CameraFilterPack_AAA_Blood_Hit>("Main Camera").enabled);
 
 		Host.Run("tap Gameplay_Script healingHerb_enabled");
-		Assert.True(Host.Find("healingHerb").activeSelf);
+		Assert.True(Host.Find("Healing_Herbs").activeSelf);
 		Host.Run("tap Gameplay_Script interact_withDown_Wolf");
 		Assert.True(Host.Find("wolf_Dude").activeSelf);
 		Host.Run("wait 5.3");

@@ -54,7 +54,7 @@ public class LevelStartTests
 		string output = Play.Clean("pref Selected_level 9", "pref crosshair_set 1", "load Level1", "wait 3");
 		Assert.Contains("Wilson at (100.0, 0.0, 90.0)", output);
 		Assert.Contains("wolf_movementControls shown", output);
-		Assert.Contains("buffalo_wolf shown", output);
+		Assert.Contains("Wolf_Buffalos shown", output);
 		Assert.DoesNotContain("fps_MovementControls shown", output);
 		Assert.Contains("gp_1 shown", output);
 	}
