@@ -28,6 +28,18 @@ static class Play
 
 	public static T Get<T>(string name) => Host.Find(name).GetComponent<T>();
 
+	// Requires these printed lines, in this order, with others between them allowed.
+	public static void Ordered(string output, params string[] lines)
+	{
+		int at = 0;
+		foreach (string line in lines)
+		{
+			int found = output.IndexOf(line, at);
+			Assert.True(found >= 0, "missing in order: " + line + "\n---\n" + output);
+			at = found + line.Length;
+		}
+	}
+
 	// Runs the commands and requires that no error line was printed.
 	public static string Clean(params string[] commands)
 	{
