@@ -28,12 +28,7 @@ namespace UnityEngine
 		public string text
 		{
 			get => shown;
-			set
-			{
-				if (shown != value)
-					Engine.Show(gameObject.name + " text \"" + value + "\"");
-				shown = value;
-			}
+			set => Engine.Change(ref shown, value, gameObject.name + " text \"" + value + "\"");
 		}
 	}
 
@@ -91,12 +86,7 @@ namespace UnityEngine
 		public bool enabled
 		{
 			get => shown;
-			set
-			{
-				if (shown != value)
-					Engine.Show(gameObject.name + " mesh " + (value ? "on" : "off"));
-				shown = value;
-			}
+			set => Engine.Change(ref shown, value, gameObject.name + " mesh " + (value ? "on" : "off"));
 		}
 	}
 

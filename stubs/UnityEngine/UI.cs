@@ -8,12 +8,7 @@ namespace UnityEngine.UI
 		public string text
 		{
 			get => shown;
-			set
-			{
-				if (shown != value)
-					Engine.Show(gameObject.name + " text \"" + value + "\"");
-				shown = value;
-			}
+			set => Engine.Change(ref shown, value, gameObject.name + " text \"" + value + "\"");
 		}
 	}
 
@@ -23,12 +18,7 @@ namespace UnityEngine.UI
 		public Color color
 		{
 			get => shown;
-			set
-			{
-				if (!shown.Equals(value))
-					Engine.Show(gameObject.name + " colour " + value);
-				shown = value;
-			}
+			set => Engine.Change(ref shown, value, gameObject.name + " colour " + value);
 		}
 	}
 
@@ -51,12 +41,7 @@ namespace UnityEngine.UI
 		public bool interactable
 		{
 			get => canPress;
-			set
-			{
-				if (canPress != value)
-					Engine.Show(gameObject.name + " button " + (value ? "on" : "off"));
-				canPress = value;
-			}
+			set => Engine.Change(ref canPress, value, gameObject.name + " button " + (value ? "on" : "off"));
 		}
 	}
 
@@ -66,12 +51,7 @@ namespace UnityEngine.UI
 		public bool isOn
 		{
 			get => ticked;
-			set
-			{
-				if (ticked != value)
-					Engine.Show(gameObject.name + (value ? " ticked" : " unticked"));
-				ticked = value;
-			}
+			set => Engine.Change(ref ticked, value, gameObject.name + (value ? " ticked" : " unticked"));
 		}
 	}
 }
