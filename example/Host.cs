@@ -23,18 +23,25 @@ public static class Host
 		if (words.Length == 0 || words[0].StartsWith("#"))
 			return;
 		string rest = words.Length > 1 ? words[1] : "";
-		switch (words[0])
+		try
 		{
-			case "pref": Pref(rest); break;
-			case "load": Engine.LoadScene(rest); break;
-			case "wait": Wait(float.Parse(rest, CultureInfo.InvariantCulture)); break;
-			case "tap": Tap(rest); break;
-			case "walk": Walk(rest); break;
-			case "key":
-				Engine.PressKey(Enum.Parse<KeyCode>(rest));
-				Engine.Step();
-				break;
-			default: Console.Error.WriteLine("unknown command: " + words[0]); break;
+			switch (words[0])
+			{
+				case "pref": Pref(rest); break;
+				case "load": Engine.LoadScene(rest); break;
+				case "wait": Wait(float.Parse(rest, CultureInfo.InvariantCulture)); break;
+				case "tap": Tap(rest); break;
+				case "walk": Walk(rest); break;
+				case "key":
+					Engine.PressKey(Enum.Parse<KeyCode>(rest));
+					Engine.Step();
+					break;
+				default: Console.Error.WriteLine("unknown command: " + words[0]); break;
+			}
+		}
+		catch (Exception e) when (e is FormatException || e is ArgumentException || e is IndexOutOfRangeException)
+		{
+			Console.Error.WriteLine("cannot read the command \"" + line + "\": " + e.Message);
 		}
 	}
 
@@ -49,7 +56,7 @@ public static class Host
 			PlayerPrefs.SetString(kv[0], kv[1]);
 	}
 
-	public static void Wait(float seconds)
+	static void Wait(float seconds)
 	{
 		for (int frames = (int)Math.Round(seconds / Engine.FrameTime); frames > 0; frames--)
 			Engine.Step();
