@@ -135,8 +135,13 @@ public class GameplayDialogTests
 		Host.Run("tap Gameplay_Script rateUSButton");
 		Host.Run("tap Gameplay_Script dislike");
 		Host.Run("tap Gameplay_Script continue_Survival");
-		Host.Run("wait 0.1");
+		Host.Run("wait 2.5");
 		Assert.Equal("Zombie_Survival", Engine.SceneName);
+		Assert.True(Host.Find("helpImage").activeSelf);
+		Assert.True(Time.timeScale < 0.001f);
+		Host.Run("tap Gameplay_Script help_done");
+		Assert.False(Host.Find("helpImage").activeSelf);
+		Assert.Equal(1f, Time.timeScale);
 		Assert.Equal(0, Engine.Errors);
 	}
 

@@ -16,10 +16,8 @@ public class LevelStartTests
 		Assert.Contains("sound findFoodWater", output);
 		Assert.Contains("crosshair_ColorPicker shown", output);
 		Assert.DoesNotContain("weapons_RelatedControls shown", output);
-		var player = Play.Get<FPSPlayer>("FPS Player");
-		Assert.True(player.usePlayerHunger);
-		Assert.Equal(40f, player.hungerPoints);
-		Assert.Equal(70f, player.thirstPoints);
+		Assert.Contains("FPS Player thirst 70\nFPS Player hunger 40", output);
+		Assert.True(Play.Get<FPSPlayer>("FPS Player").usePlayerHunger);
 		Assert.Equal(5f, Play.Get<LevelTimer_System>("Level_Timer").dayLight_Delay);
 	}
 

@@ -11,8 +11,9 @@ public class FPSPlayer : MonoBehaviour
 	public float hungerInterval, starveInterval, starveDmgAmt;
 	public float thirstInterval, thirstDmgInterval, thirstDmgAmt;
 
-	public void UpdateHunger(float amount) => hungerPoints = amount;
-	public void UpdateThirst(float amount) => thirstPoints = amount;
+	// The hunger and thirst bars of the HUD.
+	public void UpdateHunger(float amount) => Engine.Change(ref hungerPoints, amount, name + " hunger " + amount);
+	public void UpdateThirst(float amount) => Engine.Change(ref thirstPoints, amount, name + " thirst " + amount);
 
 	// The crosshair takes the colour saved by the colour picker.
 	public void changeCrosshair_Color()
