@@ -1,6 +1,5 @@
 using System.Linq;
 using UnityEngine;
-using UnityEngine.AI;
 using UnityEngine.UI;
 
 // The levels' own places in the gameplay scene: the return-to-cave markers, torches, the barricade, and the
