@@ -118,6 +118,9 @@ public class ResourcesNightTests
 		Assert.Contains("sound iNeedToPrepare", output);
 		Assert.False(Host.Find("Zombies_0").activeSelf);
 		Assert.Contains("Zombies_0 shown", Play.Then("wait 15"));
+		output = LightAll();
+		Assert.DoesNotContain("Torches To Light", output);
+		Play.Ordered(output, "Torch_Flame_4 shown", "Torch_Fire_Light Animator on", "Objective_4 ticked");
 		Assert.Equal(0, Engine.Errors);
 	}
 

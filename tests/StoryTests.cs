@@ -6,6 +6,13 @@ public class StoryTests
 {
 	static string Start(int level) => Play.Clean("pref Selected_level " + level, "pref crosshair_set 1", "load Level1", "wait 3");
 
+	// The heading, in degrees, that looks from one object towards another.
+	static double Yaw(Transform from, Transform to)
+	{
+		Vector3 d = to.position - from.position;
+		return (System.Math.Atan2(d.x, d.z) * 180 / System.Math.PI + 360) % 360;
+	}
+
 	static string FoodAndWater() => Play.Then("tap Resource_Manager UpdateCans_Used 3", "tap Resource_Manager UpdateFood_Used 3", "wait 2.5");
 
 	[Fact]
@@ -128,6 +135,8 @@ public class StoryTests
 		Assert.Equal(buffalo.transform, Play.Get<WolfObjective_LookAt>("Wolf_Objective_Arrow").target);
 		Assert.Contains("Wolf_Buffalo_1 animation walk2", Play.Then("wait 2.5"));
 		Assert.Contains("Wolf_Buffalo_1 animation idle2", Play.Then("wait 2.1"));
+		Transform bar = buffalo.health_live_bar.transform;
+		Assert.Equal(Yaw(bar, Host.Find("Wilson").transform), bar.eulerAngles.y, 0);
 		Assert.DoesNotContain("die", Play.Then("walk Wilson Wolf_Buffalo_1", "wait 0.1"));
 		Play.Then("tap Wilson attackButton_Down", "walk Wilson Wolf_Buffalo_1", "wait 0.1", "walk Wilson Wolf_Buffalo_1", "wait 0.1");
 		Assert.Equal(1f - 0.66f, buffalo.health_live_bar.transform.localScale.z, 3);
@@ -140,9 +149,7 @@ public class StoryTests
 		Transform meat = GameObject.FindGameObjectWithTag("Wolf Meat").transform;
 		Assert.Equal(meat, Play.Get<WolfObjective_LookAt>("Wolf_Objective_Arrow").target);
 		Host.Run("wait 0.1");
-		Transform arrow = Host.Find("Wolf_Objective_Arrow").transform;
-		Vector3 toMeat = meat.position - arrow.position;
-		Assert.Equal((System.Math.Atan2(toMeat.x, toMeat.z) * 180 / System.Math.PI + 360) % 360, arrow.eulerAngles.y, 1);
+		Assert.Equal(Yaw(Host.Find("Wolf_Objective_Arrow").transform, meat), Host.Find("Wolf_Objective_Arrow").transform.eulerAngles.y, 1);
 		output = Play.Then("walk Wilson Wolf_Meat(Clone)", "wait 0.1");
 		Play.Ordered(output, "Cave_Marker_8 shown", "Objective_2 ticked");
 		Assert.Contains("Wolf_Meat(Clone) destroyed", output);
