@@ -107,9 +107,9 @@ public static partial class Scenes
 		gsh.brokenGlassEffect.enabled = gsh.bloodHitEffect.enabled = gsh.bloodHitEffect2.enabled = false;
 		gsh.change_weapon = Add<Animator>("Change_Weapon").gameObject;
 		gsh.change_weapon.GetComponent<Animator>().enabled = false;
-		Make("Canvas_Objective").transform.parent = null;
-		Make("Objective_Arrow", GameObject.Find("Canvas_Objective").transform);
-		Make("Cave_Arrow", GameObject.Find("Canvas_Objective").transform);
+		Transform canvas = Make("Canvas_Objective").transform;
+		Make("Objective_Arrow", canvas);
+		Make("Cave_Arrow", canvas);
 
 		rms.treeObjective = Make("Tree_Objective", null, false);
 		Add<Text>("Tree_Objective_Text", rms.treeObjective.transform);

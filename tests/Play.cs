@@ -28,6 +28,9 @@ static class Play
 
 	public static T Get<T>(string name) => Host.Find(name).GetComponent<T>();
 
+	// A campaign level started as a returning player (crosshair already chosen), 3 s in, with no error.
+	public static string Level(int level) => Clean("pref Selected_level " + level, "pref crosshair_set 1", "load Level1", "wait 3");
+
 	// Requires these printed lines, in this order, with others between them allowed.
 	public static void Ordered(string output, params string[] lines)
 	{

@@ -6,8 +6,6 @@ using Xunit;
 // J9 to J14: trees, food and water, back to the cave, day and night, torches, the barricade.
 public class ResourcesNightTests
 {
-	static string Start(int level) => Play.Clean("pref Selected_level " + level, "pref crosshair_set 1", "load Level1", "wait 3");
-
 	static string Wood(params int[] counts) => Play.Then(counts.Select(n => "tap Resource_Manager setTotalWood_User " + n).ToArray());
 
 	static string FoodAndWater() => Play.Then("tap Resource_Manager UpdateCans_Used 3", "tap Resource_Manager UpdateFood_Used 3");
@@ -15,7 +13,7 @@ public class ResourcesNightTests
 	[Fact]
 	public void EveryEvenWoodCountIsATreeAndTheFifthSendsBackToTheCave()
 	{
-		Start(4);
+		Play.Level(4);
 		string output = Wood(1, 2, 3, 4, 6, 8);
 		Assert.Contains("Tree_Objective_Text text \"Trees Taken Down = 1 / 5\"", output);
 		Assert.Contains("Tree_Objective_Text text \"Trees Taken Down = 4 / 5\"", output);
@@ -32,18 +30,18 @@ public class ResourcesNightTests
 	[Fact]
 	public void TreesOnLumberLevelsLeadToEachLevelsNextStep()
 	{
-		Start(11);
+		Play.Level(11);
 		Assert.Contains("Night_Marker_1 shown", Wood(2, 4, 6, 8, 10));
-		Start(12);
+		Play.Level(12);
 		Assert.Contains("Zombies_Level12 shown", Wood(2, 4, 6, 8, 10));
 		Assert.True(Play.Get<Resource_Management_System>("Resource_Manager").lookAtZombies);
 		Play.Then("wait 2.1");
 		Assert.False(Play.Get<Resource_Management_System>("Resource_Manager").lookAtZombies);
-		Start(20);
+		Play.Level(20);
 		string output = Wood(2, 4, 6, 8, 10);
 		Assert.Contains("sound buildRaft", output);
 		Assert.Contains("Raft_Pole ObjectiveIndicator on", Play.Then("wait 0.1"));
-		Start(2);
+		Play.Level(2);
 		Assert.DoesNotContain("Trees Taken Down", Wood(2, 4, 6, 8, 10));
 		Assert.Equal(0, Engine.Errors);
 	}
@@ -60,7 +58,7 @@ public class ResourcesNightTests
 	[InlineData(34, "Wilson_Grave ObjectiveIndicator on")]
 	public void FoodAndWaterBringTheLevelsNextStepOnlyAtThreeEach(int level, string nextStep)
 	{
-		Start(level);
+		Play.Level(level);
 		Assert.DoesNotContain(nextStep, Play.Then("tap Resource_Manager UpdateCans_Used 2", "tap Resource_Manager UpdateFood_Used 3"));
 		string output = Play.Then("tap Resource_Manager UpdateCans_Used 3", "wait 0.1");
 		Assert.Contains(nextStep, output);
@@ -71,7 +69,7 @@ public class ResourcesNightTests
 	[Fact]
 	public void ReachingTheCaveBringsNightAndTheLevelCompleteDialog()
 	{
-		Start(2);
+		Play.Level(2);
 		FoodAndWater();
 		string output = Play.Then("walk \"FPS Player\" Cave_Marker_1", "wait 1");
 		Assert.Contains("Cave_Fire shown\nFirePlace_Smoke hidden", output);
@@ -82,7 +80,7 @@ public class ResourcesNightTests
 		Assert.Contains("level_complete shown", output);
 		Assert.Equal(0f, Play.Get<Light>("Directional_Light").intensity);
 
-		Start(9);
+		Play.Level(9);
 		Play.Then("tap Gameplay_Script return_back_cave 8", "walk \"FPS Player\" Cave_Marker_8", "wait 1");
 		Assert.False(Host.Find("Sunset_Camera").activeSelf);
 		Assert.Contains("Wolf_At_Fire shown", Play.Then("walk Wilson Cave_Marker_8", "wait 2.2"));
@@ -93,12 +91,12 @@ public class ResourcesNightTests
 	[Fact]
 	public void TheLastLevelFadesToTheEndingAndAnAmbushCompletesAtOnce()
 	{
-		Start(36);
+		Play.Level(36);
 		string output = Play.Then("tap Gameplay_Script return_back_cave 35", "walk \"FPS Player\" Cave_Marker_35", "wait 2.2");
 		Assert.Contains("Fade_Effect shown", output);
 		Assert.Contains("scene Ending (empty: no scripts)", output);
 		Assert.DoesNotContain("level_complete shown", output);
-		Start(25);
+		Play.Level(25);
 		Assert.Contains("level_complete shown", Play.Then("tap Cave_Marker_24 levelComplete_Ambush"));
 		Assert.Equal(0, Engine.Errors);
 	}
@@ -106,7 +104,7 @@ public class ResourcesNightTests
 	[Fact]
 	public void ReturnMarkerBringsNightTorchesAndOnLevel11Zombies()
 	{
-		Start(11);
+		Play.Level(11);
 		FoodAndWater();
 		Wood(2, 4, 6, 8, 10);
 		string output = Play.Then("wait 2.5", "walk \"FPS Player\" Night_Marker_1", "wait 2.5");
@@ -127,7 +125,7 @@ public class ResourcesNightTests
 	[Fact]
 	public void TheSunRisesAfterTheLevelsDelayThenSetsPastTheLimitAndStartsByItselfInSurvival()
 	{
-		Start(2);
+		Play.Level(2);
 		var sun = Host.Find("Directional_Light");
 		float angle = sun.transform.eulerAngles.x, light = sun.GetComponent<Light>().intensity;
 		Play.Then("wait 20");
@@ -139,7 +137,7 @@ public class ResourcesNightTests
 		Play.Then("wait 5");
 		Assert.True(sun.GetComponent<Light>().intensity < peak);
 
-		Start(8);
+		Play.Level(8);
 		Assert.False(Play.Get<LevelTimer_System>("Level_Timer").enabled);
 		Play.Clean("pref help_done 1", "load Zombie_Survival", "wait 2");
 		Assert.True(Play.Get<LevelTimer_System>("Level_Timer").limitTill_now);
@@ -156,7 +154,7 @@ public class ResourcesNightTests
 	[Fact]
 	public void TorchesLightOneByOneAndTheFourthBringsTheLevelsNextStep()
 	{
-		string output = Start(13);
+		string output = Play.Level(13);
 		Assert.Contains("Torch_Counter_Text text \"Torches To Light = 0 / 4\"", output);
 		Assert.False(Host.Find("Torch_Button").activeSelf);
 		output = LightAll();
@@ -165,7 +163,7 @@ public class ResourcesNightTests
 		Assert.Contains("Torch_Fire_Light Animator on\nTorch_Counter hidden\nBarricade shown", output);
 		Assert.True(Play.Get<Toggle>("Objective_1").isOn);
 
-		Start(7);
+		Play.Level(7);
 		FoodAndWater();
 		Play.Then("wait 2.5", "walk \"FPS Player\" Night_Marker_0", "wait 2.5");
 		output = LightAll();
@@ -177,7 +175,7 @@ public class ResourcesNightTests
 	[Fact]
 	public void BarricadeTakesThreePlanksThenZombiesBreakThemAndHuntThePlayer()
 	{
-		Start(19);
+		Play.Level(19);
 		LightAll();
 		Assert.Contains("Barricade_Button shown", Play.Then("walk \"FPS Player\" Barricade", "wait 0.1"));
 		string output = Play.Then("tap Barricade interaction_withPanels", "wait 2.1");

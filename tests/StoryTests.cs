@@ -4,8 +4,6 @@ using Xunit;
 // J15 to J20: the wolf tamed, the survivor, the zombie gone, the story's places, the wolf's hunt, the guns.
 public class StoryTests
 {
-	static string Start(int level) => Play.Clean("pref Selected_level " + level, "pref crosshair_set 1", "load Level1", "wait 3");
-
 	// The heading, in degrees, that looks from one object towards another.
 	static double Yaw(Transform from, Transform to)
 	{
@@ -18,7 +16,7 @@ public class StoryTests
 	[Fact]
 	public void TamingTheWolfPlaysItsCutSceneThenPlacesTheHelper()
 	{
-		Start(5);
+		Play.Level(5);
 		FoodAndWater();
 		Assert.Contains("interactionButton shown", Play.Then("walk \"FPS Player\" Wolf_To_Tame", "wait 0.1"));
 		string output = Play.Then("tap Wolf_To_Tame interaction_Button_Mechs", "wait 9.9");
@@ -34,7 +32,7 @@ public class StoryTests
 	[Fact]
 	public void TheSurvivorScreamsStopsGoesCrazyAndDies()
 	{
-		Start(6);
+		Play.Level(6);
 		FoodAndWater();
 		string output = Play.Then("walk \"FPS Player\" Survivor", "wait 0.1");
 		Assert.Contains("interactButton shown", output);
@@ -52,7 +50,7 @@ public class StoryTests
 	[Fact]
 	public void WhereThePersonWasABuffaloAppearsAndTheWeaponChangeStarts()
 	{
-		Start(7);
+		Play.Level(7);
 		Play.Then("wait 2");
 		string output = Play.Then("walk \"FPS Player\" Person_Gone_Spot", "wait 2.9"), first = output;
 		Play.Ordered(output, "Objective_Arrow hidden", "Buffalo(Clone) appears at (-40.0, 0.0, 40.0)");
@@ -66,14 +64,14 @@ public class StoryTests
 	[Fact]
 	public void StoryPlacesHerbsRaftBurialAndGoodbye()
 	{
-		Start(22);
+		Play.Level(22);
 		FoodAndWater();
 		string output = Play.Then("walk \"FPS Player\" Healing_Herbs", "wait 0.1", "tap Healing_Herbs interactionButton_Herbs", "wait 3.1");
 		Play.Ordered(output, "interactionButtons shown", "interactionButtons hidden");
 		Assert.Contains("Objective_2 ticked", output);
 		Assert.Contains("Cave_Marker_21 shown", output);
 
-		Start(20);
+		Play.Level(20);
 		Play.Then("tap Resource_Manager setTotalWood_User 10");
 		Play.Get<Resource_Management_System>("Resource_Manager").rfts.raftBool_once = true;
 		output = Play.Then("wait 2.5", "walk \"FPS Player\" Raft_Pole", "wait 0.1", "tap Raft_Place InteractionWithRaft", "wait 0.15");
@@ -85,12 +83,12 @@ public class StoryTests
 		Play.Ordered(output, "Raft_Hint hidden", "Raft_Cut_Scene hidden");
 		Assert.Contains("Cave_Marker_19 shown", output);
 
-		Start(32);
+		Play.Level(32);
 		output = Play.Then("walk \"FPS Player\" Burial_Spot", "wait 8.1");
 		Play.Ordered(output, "Burial_Spot ObjectiveIndicator off", "Objective_Arrow hidden", "reverseRescueAnimation_GB shown", "Burial_Spot mesh off", "fadeInEffect shown");
 		Play.Ordered(output, "buiredWOlf shown", "Cave_Marker_31 shown");
 
-		Start(34);
+		Play.Level(34);
 		FoodAndWater();
 		output = Play.Then("walk \"FPS Player\" Wilson_Grave", "wait 0.1", "tap Wilson_Grave interact_Button", "wait 21.1");
 		Assert.Contains("sound speech", output);
@@ -103,11 +101,11 @@ public class StoryTests
 	[Fact]
 	public void SmallStoryTriggersWreckagePatrolAndTheFollowingWolf()
 	{
-		Start(3);
+		Play.Level(3);
 		Assert.Contains("Objective_1 ticked", Play.Then("walk \"FPS Player\" Plane_Wreckage", "wait 0.1"));
 		Assert.Equal("0 M", Play.Get<TextMesh>("Wreckage_Distance").text);
 
-		Start(31);
+		Play.Level(31);
 		AI zombie = Play.Get<AI>("Patrol_Zombie_1");
 		Play.Then("walk \"FPS Player\" Zombie_Patrol_Area", "wait 0.1");
 		Assert.False(zombie.huntPlayer);
@@ -118,7 +116,7 @@ public class StoryTests
 		Play.Then("wait 3");
 		Assert.False(Play.Get<PlayerCollided_DetectedZombie>("Zombie_Patrol_Area").startLookingAt);
 
-		Start(6);
+		Play.Level(6);
 		var wolf = Host.Find("Wolf_Helper").transform;
 		var player = Host.Find("FPS Player").transform;
 		Play.Then("wait 20");
@@ -130,7 +128,7 @@ public class StoryTests
 	[Fact]
 	public void TheWolfKillsTheBuffaloWithThreeHitsThenTakesItsMeatBack()
 	{
-		Start(9);
+		Play.Level(9);
 		var buffalo = Play.Get<Buffalo_Wolf_Attack>("Wolf_Buffalo_1");
 		Assert.Equal(buffalo.transform, Play.Get<WolfObjective_LookAt>("Wolf_Objective_Arrow").target);
 		Assert.Contains("Wolf_Buffalo_1 animation walk2", Play.Then("wait 2.5"));
@@ -154,7 +152,7 @@ public class StoryTests
 		Play.Ordered(output, "Cave_Marker_8 shown", "Objective_2 ticked");
 		Assert.Contains("Wolf_Meat(Clone) destroyed", output);
 
-		Start(30);
+		Play.Level(30);
 		Play.Then("tap Wilson attackButton_Down");
 		for (int hit = 0; hit < 3; hit++)
 			Play.Then("walk Wilson Wolf_Buffalo_2", "wait 2.1");
@@ -167,7 +165,7 @@ public class StoryTests
 	[Fact]
 	public void PickingTwoGunsSavesThemAndBringsTheRadio()
 	{
-		Start(3);
+		Play.Level(3);
 		string output = Play.Then("walk \"FPS Player\" Axe_Hint", "wait 0.1");
 		Play.Ordered(output, "Axe_Hint mesh off", "Axe_Pick_Up_Button shown");
 		Assert.Contains("Axe_Pick_Up destroyed", Play.Then("tap Axe_Hint objectDestroyed_RefreshEveryThing", "wait 2.1"));
