@@ -7,7 +7,7 @@ using System.Text.RegularExpressions;
 using UnityEngine;
 
 // Unity's part: opens the scenes that Scenes.cs builds and runs them on the player's commands, one a line:
-// pref KEY VALUE, load SCENE, wait SECONDS, tap OBJECT METHOD [ARG], walk OBJECT TARGET, key NAME.
+// pref KEY VALUE, load SCENE, wait SECONDS, tap OBJECT METHOD [ARG], walk OBJECT TARGET, key NAME, shoot OBJECT.
 public static class Host
 {
 	public static void Start(TextWriter screen)
@@ -36,6 +36,7 @@ public static class Host
 					Engine.PressKey(Enum.Parse<KeyCode>(rest));
 					Engine.Step();
 					break;
+				case "shoot": Shoot(rest); break;
 				default: Console.Error.WriteLine("unknown command: " + words[0]); break;
 			}
 		}
@@ -74,12 +75,12 @@ public static class Host
 	// Words of a command; a name with spaces is written in quotes ("Torch (1)").
 	static string[] Words(string rest) => Regex.Matches(rest, "\"([^\"]*)\"|(\\S+)").Select(m => m.Groups[1].Success ? m.Groups[1].Value : m.Value).ToArray();
 
-	// A touch on a UI button (or an animation event) wired to a script method on an object.
+	// A touch on a UI button (or an animation event) wired to a script method on an object, or a UI control moved (a slider's value).
 	static void Tap(string rest)
 	{
 		string[] words = Words(rest);
 		GameObject target = Find(words[0]);
-		foreach (MonoBehaviour script in target == null ? new MonoBehaviour[0] : target.GetComponents<MonoBehaviour>())
+		foreach (Component script in target == null ? new Component[0] : target.GetComponents<Component>())
 		{
 			MethodInfo method = script.GetType().GetMethod(words[1], BindingFlags.Instance | BindingFlags.Public) ?? script.GetType().GetProperty(words[1])?.SetMethod;
 			if (method == null || method.GetParameters().Length != words.Length - 2)
@@ -109,5 +110,13 @@ public static class Host
 			return;
 		Transform body = mover.transform.root.tag == mover.tag ? mover.transform.root : mover.transform;
 		body.position = body.position + (target.transform.position - mover.transform.position);
+	}
+
+	// The player's shot kills an NPC: the kit destroys it as the NPC dies.
+	static void Shoot(string rest)
+	{
+		GameObject npc = Find(Words(rest)[0]);
+		if (npc != null)
+			GameObject.Destroy(npc);
 	}
 }

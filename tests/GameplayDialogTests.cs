@@ -55,7 +55,7 @@ public class GameplayDialogTests
 		Host.Run("tap Gameplay_Script settingsDialoug_show");
 		Assert.True(Host.Find("settings_Dialoug").activeSelf);
 		Assert.Equal(qualitySlider, Play.Get<Slider>("Graphics_Quality_Slider").value);
-		Play.Get<Slider>("Touch_Sensitivity_Slider").value = 3f;
+		Host.Run("tap Touch_Sensitivity_Slider value 3");
 		Host.Run("tap Gameplay_Script touchSensitivityUpdate");
 		Assert.Equal("Touch Sensitivity : 3", Play.Get<Text>("Touch_Sensitivity_Text").text);
 		Host.Run("tap Gameplay_Script settingsBar_done");

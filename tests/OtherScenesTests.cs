@@ -26,9 +26,8 @@ public class OtherScenesTests
 		Assert.Equal(Color.green, Play.Get<Image>("Wave_Bar_Fill").color);
 		Assert.Empty(Alive("_Ammo(Clone)"));
 
-		foreach (GameObject zombie in wave)
-			Object.Destroy(zombie);
-		output = Play.Then("wait 1");
+		output = Play.Then(wave.Select(zombie => "shoot " + zombie.name).Append("wait 1").ToArray());
+		Assert.Equal(wave.Length, output.Split(wave[0].name + " destroyed").Length - 1);
 		Assert.True(Play.Get<Spawn_WeaponType_Ammo>("Spawn_Weapon_Ammo").enabled);
 		Assert.Contains("Shotgun_Ammo(Clone) appears at (-20.0, 0.0, 40.0)", output);
 		Assert.Contains("Sniper_Ammo(Clone) appears at (-22.0, 0.0, 40.0)", output);

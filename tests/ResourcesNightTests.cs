@@ -6,7 +6,7 @@ using Xunit;
 // J9 to J14: trees, food and water, back to the cave, day and night, torches, the barricade.
 public class ResourcesNightTests
 {
-	static string Wood(params int[] counts) => Play.Then(counts.Select(n => "tap Resource_Manager setTotalWood_User " + n).ToArray());
+	internal static string Wood(params int[] counts) => Play.Then(counts.Select(n => "tap Resource_Manager setTotalWood_User " + n).ToArray());
 
 	static string FoodAndWater() => Play.Then("tap Resource_Manager UpdateCans_Used 3", "tap Resource_Manager UpdateFood_Used 3");
 

@@ -72,8 +72,7 @@ public class StoryTests
 		Assert.Contains("Cave_Marker_21 shown", output);
 
 		Play.Level(20);
-		Play.Then("tap Resource_Manager setTotalWood_User 10");
-		Play.Get<Resource_Management_System>("Resource_Manager").rfts.raftBool_once = true;
+		ResourcesNightTests.Wood(2, 4, 6, 8, 10);
 		output = Play.Then("wait 2.5", "walk \"FPS Player\" Raft_Pole", "wait 0.1", "tap Raft_Place InteractionWithRaft", "wait 0.15");
 		Assert.Contains("Raft_Button shown", output);
 		Play.Ordered(output, "Raft_Cut_Scene shown", "Raft_Hint_Part_1 hidden", "Raft_Part_1 shown");
