@@ -80,12 +80,12 @@ public static class Host
 	{
 		string[] words = Words(rest);
 		GameObject target = Find(words[0]);
-		foreach (Component script in target == null ? new Component[0] : target.GetComponents<Component>())
+		foreach (Component component in target == null ? new Component[0] : target.GetComponents<Component>())
 		{
-			MethodInfo method = script.GetType().GetMethod(words[1], BindingFlags.Instance | BindingFlags.Public) ?? script.GetType().GetProperty(words[1])?.SetMethod;
+			MethodInfo method = component.GetType().GetMethod(words[1], BindingFlags.Instance | BindingFlags.Public) ?? component.GetType().GetProperty(words[1])?.SetMethod;
 			if (method == null || method.GetParameters().Length != words.Length - 2)
 				continue;
-			Engine.Send(script, method, method.GetParameters().Select((p, i) => Parse(words[2 + i], p.ParameterType)).ToArray());
+			Engine.Send(component, method, method.GetParameters().Select((p, i) => Parse(words[2 + i], p.ParameterType)).ToArray());
 			return;
 		}
 		Console.Error.WriteLine("no method " + string.Join(" ", words.Take(2)));
