@@ -45,7 +45,7 @@ public class GameplayDialogTests
 	}
 
 	[Theory]
-	[InlineData(1, 1f, 1, 0)]
+	[InlineData(1, 1f, 1, 1)]
 	[InlineData(4, 3f, 4, 4)]
 	public void SettingsShowSavedValuesAndSaveQualityAndSensitivity(int savedQuality, float qualitySlider, int qualityLevel, int savedAfter)
 	{

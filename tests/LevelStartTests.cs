@@ -19,6 +19,8 @@ public class LevelStartTests
 		Assert.Contains("FPS Player thirst 70\nFPS Player hunger 40", output);
 		Assert.True(Play.Get<FPSPlayer>("FPS Player").usePlayerHunger);
 		Assert.Equal(5f, Play.Get<LevelTimer_System>("Level_Timer").dayLight_Delay);
+		// a saved level past the last one still gets its loading screen
+		Assert.Contains("Loading_Screen hidden", Play.Clean("pref Selected_level 37", "load Level1", "wait 3"));
 	}
 
 	[Fact]

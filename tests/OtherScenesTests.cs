@@ -33,6 +33,9 @@ public class OtherScenesTests
 		Assert.Contains("Sniper_Ammo(Clone) appears at (-22.0, 0.0, 40.0)", output);
 		Play.Then("wait 135");
 		Assert.False(Play.Get<Spawn_WeaponType_Ammo>("Spawn_Weapon_Ammo").enabled);
+		// the next break brings the ammo again
+		output = Play.Then(Alive("Zombie(Clone)").Select(zombie => "shoot " + zombie.name).Append("wait 1").ToArray());
+		Assert.Contains("Shotgun_Ammo(Clone) appears at (-20.0, 0.0, 40.0)", output);
 		Assert.Equal(0, Engine.Errors);
 	}
 

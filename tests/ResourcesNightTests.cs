@@ -67,6 +67,17 @@ public class ResourcesNightTests
 	}
 
 	[Fact]
+	public void Level7WithFoodCompletedLastStillBringsTheNextStep()
+	{
+		Play.Level(7);
+		string output = Play.Then("tap Resource_Manager UpdateCans_Used 3", "tap Resource_Manager UpdateFood_Used 3", "wait 0.1");
+		Assert.Contains("Night_Marker_0 shown", output);
+		Assert.Contains("Objective_1 ticked", output);
+		Assert.Equal(0f, Play.Get<FPSPlayer>("FPS Player").hungerInterval);
+		Assert.Equal(0, Engine.Errors);
+	}
+
+	[Fact]
 	public void ReachingTheCaveBringsNightAndTheLevelCompleteDialog()
 	{
 		Play.Level(2);
@@ -141,6 +152,10 @@ public class ResourcesNightTests
 		Assert.False(Play.Get<LevelTimer_System>("Level_Timer").enabled);
 		Play.Clean("pref help_done 1", "load Zombie_Survival", "wait 2");
 		Assert.True(Play.Get<LevelTimer_System>("Level_Timer").limitTill_now);
+		// past the limit angle it holds for the delay, then the light falls and stops at night
+		Play.Then("wait 115");
+		Assert.True(Play.Get<LevelTimer_System>("Level_Timer").toggle_sunlight);
+		Assert.False(Play.Get<LevelTimer_System>("Level_Timer").limitTill_now);
 	}
 
 	static string LightAll()
@@ -178,8 +193,9 @@ public class ResourcesNightTests
 		Play.Level(19);
 		LightAll();
 		Assert.Contains("Barricade_Button shown", Play.Then("walk \"FPS Player\" Barricade", "wait 0.1"));
-		string output = Play.Then("tap Barricade interaction_withPanels", "wait 2.1");
+		string output = Play.Then("tap Barricade interaction_withPanels", "wait 0.5", "tap Barricade interaction_withPanels", "wait 1.6");
 		Assert.Contains("sound barricadeIsntLast\nPlank_Animating_1 shown\nPlank_Animating_1 hidden\nPlank_1 shown", output);
+		Assert.DoesNotContain("Plank_2", output);
 		Assert.DoesNotContain("Barricade_Zombie_Detection shown", output);
 		output = Play.Then("tap Barricade interaction_withPanels", "wait 2.1", "tap Barricade interaction_withPanels", "wait 2.1");
 		Assert.Contains("Plank_3 shown\nBarricade_Button hidden\nBarricade_Zombie_Detection shown", output);

@@ -55,6 +55,8 @@ public class StoryTests
 		string output = Play.Then("walk \"FPS Player\" Person_Gone_Spot", "wait 2.9"), first = output;
 		Play.Ordered(output, "Objective_Arrow hidden", "Buffalo(Clone) appears at (-40.0, 0.0, 40.0)");
 		Assert.DoesNotContain("Change_Weapon Animator on", output);
+		Transform camera = Host.Find("FPS Camera").transform;
+		Assert.Equal(Yaw(camera, Host.Find("Buffalo(Clone)").transform), camera.eulerAngles.y, 0);
 		output = Play.Then("wait 0.2", "walk \"FPS Player\" Start_Point_7", "walk \"FPS Player\" Person_Gone_Spot", "wait 4");
 		Play.Ordered(output, "Change_Weapon Animator on", "Objective_1 ticked");
 		Assert.Equal(2, (first + output).Split("Buffalo(Clone) appears").Length);
@@ -102,6 +104,7 @@ public class StoryTests
 	{
 		Play.Level(3);
 		Assert.Contains("Objective_1 ticked", Play.Then("walk \"FPS Player\" Plane_Wreckage", "wait 0.1"));
+		Assert.DoesNotContain("Objective_2 ticked", Play.Then("walk \"FPS Player\" Start_Point_3", "wait 0.1", "walk \"FPS Player\" Plane_Wreckage", "wait 0.1"));
 		Assert.Equal("0 M", Play.Get<TextMesh>("Wreckage_Distance").text);
 
 		Play.Level(31);
@@ -158,6 +161,13 @@ public class StoryTests
 		Assert.Equal(1, Play.Get<Gameplay_Script_Handler>("Gameplay_Script").totalBuffalo_killed);
 		Play.Then("tap Wilson attackButton_Up", "walk Wilson Wolf_Buffalo_1", "wait 2.1");
 		Assert.False(Play.Get<Buffalo_Wolf_Attack>("Wolf_Buffalo_1").gotAttacked);
+
+		// a buffalo with its bar nearly empty dies at the first hit, during its walk and idle pause, and stays dead
+		Play.Level(9);
+		Play.Get<Buffalo_Wolf_Attack>("Wolf_Buffalo_1").health_live_bar.transform.localScale = new Vector3(1f, 1f, 0.05f);
+		Play.Then("wait 2.5", "tap Wilson attackButton_Down");
+		Assert.Contains("Wolf_Buffalo_1 animation die", Play.Then("walk Wilson Wolf_Buffalo_1", "wait 0.1"));
+		Assert.DoesNotContain("Wolf_Buffalo_1 animation", Play.Then("wait 4"));
 		Assert.Equal(0, Engine.Errors);
 	}
 

@@ -45,14 +45,14 @@ IEnumerator delayedSpawn_Buffalo()
 
         inCoroutine = true;
         canvasObject.transform.GetChild(0).gameObject.SetActive(false);
-        Instantiate(buffaloToSpawn, spawnArea.transform.position, spawnArea.transform.rotation);
+        GameObject spawnedBuffalo = Instantiate(buffaloToSpawn, spawnArea.transform.position, spawnArea.transform.rotation);
         yield return new WaitForSeconds(2);
-        buffaloToSpawn.GetComponent<AI>().waypointGroup = wp5;
-        FpsCamera.transform.LookAt(buffaloToSpawn.transform);
+        spawnedBuffalo.GetComponent<AI>().waypointGroup = wp5;
+        FpsCamera.transform.LookAt(spawnedBuffalo.transform);
 
-        buffaloToSpawn.GetComponent<AI>().enabled = false;
+        spawnedBuffalo.GetComponent<AI>().enabled = false;
         yield return new WaitForSeconds(1);
-        buffaloToSpawn.GetComponent<AI>().enabled = true;
+        spawnedBuffalo.GetComponent<AI>().enabled = true;
 
         
 

@@ -20,6 +20,7 @@ public class Buffalo_Wolf_Attack : MonoBehaviour {
 	public bool killedOnce;
 	public float distanceLeft;
 	public Objective_levels objL;
+	Coroutine movementPause;
 	// Use this for initialization
 	void Start () {
 		agent = GetComponent<UnityEngine.AI.NavMeshAgent> ();
@@ -42,7 +43,7 @@ public class Buffalo_Wolf_Attack : MonoBehaviour {
 			} else {
 				if (!once) {
 					once = true;
-					StartCoroutine (delayed_MovementPause ());
+					movementPause = StartCoroutine (delayed_MovementPause ());
 				}
 			}
 		} else if (gotKilled && !killedOnce) {
@@ -91,7 +92,8 @@ public class Buffalo_Wolf_Attack : MonoBehaviour {
 	}
 	public void killingMechs () {
 		GetComponent<Animation> ().Play ("die");
-		StopCoroutine (delayed_MovementPause ());
+		if (movementPause != null)
+			StopCoroutine (movementPause);
 		agent.Stop ();
 		if (objL.gsh.selectedLevel_Prefs == 9) {
 			objL.changeObjective ();

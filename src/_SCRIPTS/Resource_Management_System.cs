@@ -459,6 +459,11 @@ public class Resource_Management_System : MonoBehaviour {
 		if (waterFull && foodFull && gsh.selectedLevel_Prefs == 7) {
 			fpsPlayer.usePlayerHunger = false;
 			fpsPlayer.usePlayerThirst = false;
+			fpsPlayer.hungerInterval = 0;
+			fpsPlayer.thirstInterval = 0;
+			objL.changeObjective();
+			objL.currentObjective_Number++;
+			objL.objectivePopUp();
 			gsh.simpleRTC(0);
 		}
 

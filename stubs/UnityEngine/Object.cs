@@ -201,8 +201,8 @@ namespace UnityEngine
 				isEnabled = value;
 				if (Visible)
 					Engine.Show(gameObject.name + " " + GetType().Name + (value ? " on" : " off"));
-				if (value && this is MonoBehaviour m && m.awoken && gameObject.activeInHierarchy)
-					Engine.Call(m, "OnEnable");
+				if (this is MonoBehaviour m && m.awoken && gameObject.activeInHierarchy)
+					Engine.Call(m, value ? "OnEnable" : "OnDisable");
 			}
 		}
 

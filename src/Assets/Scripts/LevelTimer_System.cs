@@ -35,7 +35,7 @@ public class LevelTimer_System : MonoBehaviour
             else
             {
                 directionalLight.GetComponent<Light>().intensity -= factor_ForNight;
-                if (directionalLight.GetComponent<Light>().intensity == 0 && toggle_sunlight)
+                if (directionalLight.GetComponent<Light>().intensity <= 0 && toggle_sunlight)
                 {
                     limitTill_now = false;
                 }
@@ -43,7 +43,7 @@ public class LevelTimer_System : MonoBehaviour
             directionalLight.transform.Rotate((Time.deltaTime) / dividingFactor, 0, 0);
             if (!gsh.campaign_system)
             {
-                if (directionalLight.transform.eulerAngles.x == angleLimiter )
+                if (directionalLight.transform.eulerAngles.x >= angleLimiter && !toggle_sunlight)
                 {
                     StartCoroutine(levelTiming_System_Delay());
                 }

@@ -14,7 +14,7 @@ public class NewPick_Up_Handler : MonoBehaviour
         {
             fpsCamera.transform.LookAt(transform.parent.transform);
         }
-        if (lookAt_OtherObjective)
+        if (lookAt_OtherObjective && nextHintArea != null)
         {
             fpsCamera.transform.LookAt(nextHintArea.transform.parent.transform);
         }

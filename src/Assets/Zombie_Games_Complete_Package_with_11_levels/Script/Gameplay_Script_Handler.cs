@@ -227,7 +227,7 @@ public class Gameplay_Script_Handler : MonoBehaviour
 		{
 			lookAtObj.SetActive(false);
 		}
-		if(selectedLevel_Prefs <= totalLevels.Length)
+		if(selectedLevel_Prefs < totalLevels.Length)
 			loadNextLevel(selectedLevel_Prefs);
 
 		StartCoroutine(loadScreenDisplay());
@@ -323,7 +323,7 @@ public class Gameplay_Script_Handler : MonoBehaviour
 
 		if ( PlayerPrefs.GetInt ("Graphics_QualitySettings") == 1) {
 			QualitySettings.SetQualityLevel (1);
-			PlayerPrefs.SetInt("Graphics_QualitySettings",0);
+			PlayerPrefs.SetInt("Graphics_QualitySettings",1);
 		}else if(PlayerPrefs.GetInt ("Graphics_QualitySettings") == 2){
 			QualitySettings.SetQualityLevel (3);
 			PlayerPrefs.SetInt("Graphics_QualitySettings",3);

@@ -19,8 +19,8 @@ public class Spawn_WeaponType_Ammo : MonoBehaviour {
     public Text huntingText;
     bool HuntingMode;
 
-    // Use this for initialization
-    void Start()
+    // Runs each time the spawner is switched on, between waves
+    void OnEnable()
     {
         if (gsh.campaign_system == true)
         {
@@ -49,6 +49,11 @@ public class Spawn_WeaponType_Ammo : MonoBehaviour {
 
 
       
+    }
+
+    void OnDisable()
+    {
+        StopCoroutine("spawnAmmoAfterContstantTime");
     }
 
     // Update is called once per frame

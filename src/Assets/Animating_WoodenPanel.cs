@@ -17,6 +17,7 @@ public class Animating_WoodenPanel : MonoBehaviour {
 	public Level_Mech_Handler_Script lmhs;
 	public bool once;
 	public bool once_zombies;
+	public bool animating;
 	public Objective_levels objL;
 
 	// Use this for initialization
@@ -53,6 +54,10 @@ public class Animating_WoodenPanel : MonoBehaviour {
 	}
 
 	public void interaction_withPanels () {
+		if (animating) {
+			return;
+		}
+		animating = true;
 		gsh.barricadeIsntLast.Play ();
 		StartCoroutine (delayedAnimation_Spawn ());
 	}
@@ -62,6 +67,7 @@ public class Animating_WoodenPanel : MonoBehaviour {
 			once = true;
 		}
 		yield return new WaitForSeconds (2.0f);
+		animating = false;
 		animatingPanel [iterator].SetActive(false);
 		staticPanels [iterator].SetActive (true);
 		if (iterator != 3) {
