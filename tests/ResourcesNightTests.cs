@@ -70,7 +70,7 @@ public class ResourcesNightTests
 	public void Level7WithFoodCompletedLastStillBringsTheNextStep()
 	{
 		Play.Level(7);
-		string output = Play.Then("tap Resource_Manager UpdateCans_Used 3", "tap Resource_Manager UpdateFood_Used 3", "wait 0.1");
+		string output = FoodAndWater() + Play.Then("wait 0.1");
 		Assert.Contains("Night_Marker_0 shown", output);
 		Assert.Contains("Objective_1 ticked", output);
 		Assert.Equal(0f, Play.Get<FPSPlayer>("FPS Player").hungerInterval);
