@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// J2 to J8: the gameplay scene's dialogs and HUD.
+// The gameplay scene's dialogs and HUD.
 public class GameplayDialogTests
 {
 	static readonly string[] level5 = { "pref Selected_level 5", "pref crosshair_set 1", "load Level1", "wait 3" };

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// J1: starting a campaign level.
+// Starting a campaign level.
 public class LevelStartTests
 {
 	[Fact]

@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// J21 survival mode, J22 the intro, splash and credits scenes.
+// Survival mode; the intro, splash and credits scenes.
 public class OtherScenesTests
 {
 	static GameObject[] Alive(string suffix) => Engine.SceneObjects.Where(o => o.name.EndsWith(suffix) && o.activeInHierarchy).ToArray();

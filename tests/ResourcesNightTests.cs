@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// J9 to J14: trees, food and water, back to the cave, day and night, torches, the barricade.
+// Trees, food and water, back to the cave, day and night, torches, the barricade.
 public class ResourcesNightTests
 {
 	internal static string Wood(params int[] counts) => Play.Then(counts.Select(n => "tap Resource_Manager setTotalWood_User " + n).ToArray());

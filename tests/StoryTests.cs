@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// J15 to J20: the wolf tamed, the survivor, the zombie gone, the story's places, the wolf's hunt, the guns.
+// The wolf tamed, the survivor, the zombie gone, the story's places, the wolf's hunt, the guns.
 public class StoryTests
 {
 	// The heading, in degrees, that looks from one object towards another.
